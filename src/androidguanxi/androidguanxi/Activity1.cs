@@ -112,31 +112,31 @@ namespace androidguanxi
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.Main);
             Button yesButton = FindViewById<Button>(Resource.Id.okbutton);
-            EditText younameStr= FindViewById<EditText>(Resource.Id.yourname);
-            EditText shenameStr = FindViewById<EditText>(Resource.Id.shename);
+            EditText yournameEditText= FindViewById<EditText>(Resource.Id.yourname);
+            EditText shenameEditText = FindViewById<EditText>(Resource.Id.shename);
             Button noButton = FindViewById<Button>(Resource.Id.nobutton);
             noButton.Click += delegate
             {
-                younameStr.Text = string.Empty;
-                shenameStr.Text = string.Empty;
+                yournameEditText.Text = string.Empty;
+                shenameEditText.Text = string.Empty;
             };
             yesButton.Click += delegate
             {
-                if (younameStr.Text.Length == 0)
+                if (yournameEditText.Text.Length == 0)
                 {
 
                     Toast ts = Toast.MakeText(this, "你的姓名不能为空", ToastLength.Short);
                     ts.SetGravity(GravityFlags.Center, 0, 0);
                     ts.Show();
                 }
-                else if (shenameStr.Text.Length == 0)
+                else if (shenameEditText.Text.Length == 0)
                 {
                     Toast ts2 = Toast.MakeText(this, "对方的名字不能为空", ToastLength.Short);
                     ts2.SetGravity(GravityFlags.Center, 0, 0);
                     ts2.Show();
                 }
 
-				else if (!GetGB2312StrokeCount.isChinese(shenameStr.Text.Replace(" ","")) || !GetGB2312StrokeCount.isChinese(younameStr.Text.Replace(" ", "")))
+				else if (!GetGB2312StrokeCount.isChinese(shenameEditText.Text.Replace(" ","")) || !GetGB2312StrokeCount.isChinese(yournameEditText.Text.Replace(" ", "")))
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
 
@@ -152,8 +152,8 @@ namespace androidguanxi
                 {
                     int mynameStrock = 0;
                     int younameStrock = 0;
-                    mynameStrock=GetGB2312StrokeCount.GetStrokeCount(younameStr.Text);
-                    younameStrock =GetGB2312StrokeCount.GetStrokeCount(shenameStr.Text);
+                    mynameStrock=GetGB2312StrokeCount.GetStrokeCount(yournameEditText.Text);
+                    younameStrock =GetGB2312StrokeCount.GetStrokeCount(shenameEditText.Text);
 
 
 
